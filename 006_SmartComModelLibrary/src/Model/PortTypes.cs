@@ -1,0 +1,8 @@
+namespace SmartComModelLibrary.Model {
+public enum PortTypes {
+  None,
+  Serial,
+  Tcp,
+}
+
+}
