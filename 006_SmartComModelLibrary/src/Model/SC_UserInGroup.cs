@@ -24,5 +24,10 @@ namespace SmartComModelLibrary.Model {
 		public bool RIGHT_READ_CONFIGURE { get; set; }
 		[Notify]
 		public bool RIGHT_READ_MONITOR { get; set; }
+
+		public void FillFrom(SmartCom.sc_client_group source) {
+			UID = (int)source.client_id;
+			GID = (int)source.group_id;
+		}
 	}
 }

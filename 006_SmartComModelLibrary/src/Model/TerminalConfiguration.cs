@@ -82,7 +82,7 @@ namespace SmartComModelLibrary.Model
                     {
                         // Entries are matched by setup ID rather than by object, so removing a
                         // setup drops whichever entry carries the same ID.
-                        var i = PortsConfigurations.SingleOrDefault(x => x.PortSetup.ID == newPort.ID);
+                        var i = PortsConfigurations.SingleOrDefault(x => x.PortSetup.PID == newPort.PID);
                         if (i != null)
                             PortsConfigurations.Remove(i);
                     }
@@ -131,7 +131,7 @@ namespace SmartComModelLibrary.Model
         {
             // A setup whose ID is already listed is skipped, so calling this again for it changes
             // nothing.
-            var i = PortsConfigurations.SingleOrDefault(x => x.PortSetup.ID == port.ID);
+            var i = PortsConfigurations.SingleOrDefault(x => x.PortSetup.PID == port.PID);
             if (i == null)
             {
                

@@ -142,6 +142,20 @@ namespace SmartComModelLibrary.Model
             }
         }
 
+        private Int32 _ID;
+        public Int32 ID
+        {
+            get { return this._ID; }
+            set
+            {
+                if (this._ID != value)
+                {
+                    this._ID = value;
+                    this.RaisePropertyChanged(() => this.ID);
+                }
+            }
+        }
+
         private Boolean _IsLocalhostOnly;
         public Boolean IsLocalhostOnly
         {
