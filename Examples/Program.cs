@@ -81,7 +81,7 @@ internal static class Program
         user.FillFrom(new sc_user_info_struct { config = new sc_user { user_id = 3, username = "jnovak".ToBytes(), realname = "Jan Novak".ToBytes(), password = SmartComCryptography.ByteArrayToHexString(cipher).ToBytes(), user_flags = 1 } });
         Console.WriteLine("user " + user.UID + " " + user.Login + " (" + user.FullName + "), password " + user.Password + ", administrator " + user.IsAdministrator);
         var member = new SC_UserInGroup();
-        member.FillFrom(new sc_client_group { client_id = 3, group_id = 9, client_type = sc_client_type.SC_CLIENT_USER });
+        member.FillFrom(new sc_client_group { client_id = 3, group_id = 9 });
         Console.WriteLine("user " + member.UID + " in group " + member.GID);
 
         Console.WriteLine("== 006 SC_ServerSettings");

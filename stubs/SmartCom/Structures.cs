@@ -9,14 +9,13 @@ namespace SmartCom
 {
     public enum sc_conn_states
     {
-        sc_conn_state_disconnected,
         sc_conn_state_ipconnected,
         sc_conn_authorized,
         SC_CON_VALIDATED,
         SC_CON_VALIDATED_LIMIT,
     }
 
-    public enum sc_client_type { SC_CLIENT_USER, SC_CLIENT_TERMINAL }
+    public enum sc_client_type { }
 
     public enum sc_port_types { SC_SERIAL_PORT, SC_VIRTUAL_PORT }
 
@@ -26,7 +25,6 @@ namespace SmartCom
 
     public enum sc_terminal_fw_status
     {
-        SC_TERMINAL_FW_UP_TO_DATE,
         SC_TERMINAL_FW_UPGRADE_WAITING,
         SC_TERMINAL_FW_UPGRADE_UPLOADING,
     }
