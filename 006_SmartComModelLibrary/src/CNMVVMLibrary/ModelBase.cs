@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
@@ -67,12 +68,9 @@ namespace CNMVVMLibrary
         /// </summary>
         protected void OnPropertyChanged(string propertyName, object before, object after)
         {
-            var property = GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                .FirstOrDefault(p => p.Name == propertyName);
-            if (property == null)
-                return;
-            var notify = property.GetCustomAttribute<NotifyAttribute>();
-            var relay = property.GetCustomAttribute<NotifyCustomRelayAttribute>();
+            var marks = NotificationMarks.GetOrAdd(Tuple.Create(GetType(), propertyName), FindNotificationMarks);
+            var notify = marks.Item1;
+            var relay = marks.Item2;
             if (notify != null)
             {
                 if (notify.NofityOptions == eNofityOption.OnValueChanged && Equals(before, after))
@@ -84,6 +82,19 @@ namespace CNMVVMLibrary
                 Raise(propertyName);
                 Raise(relay.PropertyName);
             }
+        }
+
+        /// <summary>The attributes of each model type's properties, read once rather than on every set.</summary>
+        private static readonly ConcurrentDictionary<Tuple<Type, string>, Tuple<NotifyAttribute, NotifyCustomRelayAttribute>> NotificationMarks =
+            new ConcurrentDictionary<Tuple<Type, string>, Tuple<NotifyAttribute, NotifyCustomRelayAttribute>>();
+
+        private static Tuple<NotifyAttribute, NotifyCustomRelayAttribute> FindNotificationMarks(Tuple<Type, string> key)
+        {
+            var property = key.Item1.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .FirstOrDefault(p => p.Name == key.Item2);
+            return property == null
+                ? Tuple.Create<NotifyAttribute, NotifyCustomRelayAttribute>(null, null)
+                : Tuple.Create(property.GetCustomAttribute<NotifyAttribute>(), property.GetCustomAttribute<NotifyCustomRelayAttribute>());
         }
     }
 }
