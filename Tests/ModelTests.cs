@@ -155,6 +155,10 @@ public class ModelTests
         terminal.FillFrom(new sc_terminal_fw { terminal_id = 9, status = (uint)sc_terminal_fw_status.SC_TERMINAL_FW_UPGRADE_WAITING, present_fw = "1.0".ToBytes(), required_fw = "1.1".ToBytes() });
         Assert.Equal(9u, terminal.TID);
         Assert.True(terminal.TerminalFirmware.AllowCancelFirmware);
+        var firmwareChanges = Changes(terminal.TerminalFirmware);
+        terminal.FillFrom(new sc_terminal_fw { terminal_id = 9, status = 2, present_fw = "1.0".ToBytes(), required_fw = "1.1".ToBytes() });
+        Assert.Contains("FirmwareToShow", firmwareChanges);
+        Assert.Equal("1.0", terminal.TerminalFirmware.FirmwareToShow);
 
         var firmware = new SC_Firmware();
         firmware.FillFrom(new sc_firmware { firmware_name = "fw".ToBytes(), flags = 2, hw_version = 5 });
@@ -167,6 +171,9 @@ public class ModelTests
         var setup = new SC_TerminalPortSetup();
         setup.FillFrom(new sc_port_setup { port_id = 4, port_name = "COM1".ToBytes(), port_type = 7 });
         Assert.Equal(new object[] { 4u, "COM1", (sc_port_types)255 }, new object[] { setup.PID, setup.PortName, setup.PortType });
+        var setupChanges = Changes(setup);
+        setup.FillFrom(new sc_port_setup { port_id = 4, port_name = "COM1".ToBytes(), port_type = (byte)sc_port_types.SC_VIRTUAL_PORT });
+        Assert.Equal(new[] { "PortType", "FlowcontrolApplicable", "ShowPortParameters" }, setupChanges);
     }
 
     [Fact]
@@ -220,8 +227,11 @@ public class ModelTests
         terminal.PortSetups.Add(new SC_TerminalPortSetup { PID = 2, PortIndex = 0 });
         terminal.PortSetups.Add(new SC_TerminalPortSetup { PID = 3, PortIndex = 1 });
         Assert.Equal(new uint[] { 3, 1, 2 }, configuration.PortsConfigurations.Select(c => c.PortSetup.PID));
-        terminal.PortSetups.RemoveAt(0);
-        Assert.Equal(new uint[] { 3, 2 }, configuration.PortsConfigurations.Select(c => c.PortSetup.PID));
+        configuration.PortsConfigurations[0].VirtualPort = new VirtualPortModel { ID = 1 };
+        Assert.Equal(1, configuration.ConfiguredPorts);
+        terminal.PortSetups.RemoveAt(2);
+        Assert.Equal(new uint[] { 1, 2 }, configuration.PortsConfigurations.Select(c => c.PortSetup.PID));
+        Assert.Equal(0, configuration.ConfiguredPorts);
     }
 
     [Fact]
@@ -258,8 +268,11 @@ public class ModelTests
         Assert.Equal(BitConverter.GetBytes(8081), settings.GetValueBytes(sc_server_parameters.SC_SERVER_PARAMETER_HTTP_PORT));
         settings.PacketEncryptionModel.EnableEncryption = false;
         Assert.Equal("000102030405060708090A0B0C0D0E0F".ToBytes(), settings.GetValueBytes(sc_server_parameters.SC_SERVER_PARAMETER_PACKET_ENCRYPTION_KEY));
+        settings.SC_SERVER_PARAMETER_APP_DATA_DIR = "/var/data";
+        Assert.Equal("/var/data".ToBytes(), settings.GetValueBytes(sc_server_parameters.SC_SERVER_PARAMETER_APP_DATA_DIR));
 
         settings.IsDirty = false;
+        Assert.False(settings.IsDirty);
         Assert.False(settings.IsDirty_SC_SERVER_PARAMETER_HTTP_PORT);
         Assert.Null(settings.GetValueBytes(sc_server_parameters.SC_SERVER_PARAMETER_HTTP_PORT));
     }

@@ -265,8 +265,8 @@ namespace SmartComModelLibrary.Model
         }
 
         /// <summary>
-        /// Only the encryption model's change handler sets this, and only SetValue clears it; none
-        /// of this class's property setters touch it.
+        /// Only the encryption model's change handler sets this, and SetValue or assigning IsDirty
+        /// false clears it; none of this class's property setters touch it.
         /// </summary>
         public bool IsDirty_SC_SERVER_PARAMETER_PACKET_ENCRYPTION_KEY { get; set; }
 
@@ -647,6 +647,7 @@ namespace SmartComModelLibrary.Model
                     IsDirty_SC_SERVER_PARAMETER_MAX_TERMINAL_TCP_CON = false;
                     IsDirty_SC_SERVER_PARAMETER_MAX_USER_TCP_CON = false;
                     IsDirty_SC_SERVER_PARAMETER_TERMINAL_FW_URL = false;
+                    IsDirty_SC_SERVER_PARAMETER_PACKET_ENCRYPTION_KEY = false;
                     IsDirty_PacketEncryptionMode = false;
 
                     RaisePropertyChanged(() => IsDirty);
@@ -711,6 +712,10 @@ namespace SmartComModelLibrary.Model
                 case sc_server_parameters.SC_SERVER_PARAMETER_TERMINAL_FW_URL:
                     if (IsDirty_SC_SERVER_PARAMETER_TERMINAL_FW_URL)
                         paramValueData = SC_SERVER_PARAMETER_TERMINAL_FW_URL.ToBytes();
+                    break;
+                case sc_server_parameters.SC_SERVER_PARAMETER_APP_DATA_DIR:
+                    if (IsDirty_SC_SERVER_PARAMETER_APP_DATA_DIR)
+                        paramValueData = SC_SERVER_PARAMETER_APP_DATA_DIR.ToBytes();
                     break;
                 case sc_server_parameters.SC_SERVER_PARAMETER_PACKET_ENCRYPTION_KEY:
                     if (IsDirty_SC_SERVER_PARAMETER_PACKET_ENCRYPTION_KEY)

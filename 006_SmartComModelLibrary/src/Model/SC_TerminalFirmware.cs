@@ -81,13 +81,14 @@ namespace SmartComModelLibrary.Model
             {
                 return _Status;
             }
-            // There is no equality check here, so every assignment raises both notices, including
-            // AllowCancelFirmware, which is computed from Status.
+            // There is no equality check here, so every assignment raises all three notices,
+            // including AllowCancelFirmware and FirmwareToShow, which are computed from Status.
             set
             {
                 _Status = value;
                 RaisePropertyChanged(() => Status);
                 RaisePropertyChanged(() => AllowCancelFirmware);
+                RaisePropertyChanged(() => FirmwareToShow);
             }
         }
 

@@ -78,6 +78,8 @@ namespace SmartComModelLibrary.Model
                 {
                     this._PortType = value;
                     this.RaisePropertyChanged(() => this.PortType);
+                    this.RaisePropertyChanged(() => this.FlowcontrolApplicable);
+                    this.RaisePropertyChanged(() => this.ShowPortParameters);
                 }
             }
         }

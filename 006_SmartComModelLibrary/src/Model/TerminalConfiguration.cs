@@ -2,8 +2,9 @@
  * Keeps one PortConfiguration per port setup of a terminal, and keeps that list in step with the
  * terminal's PortSetups collection. Assigning Terminal builds entries for the existing setups and
  * subscribes to later additions and removals. Each new entry starts with VirtualPort set to None,
- * and the list is re-sorted by port index after each addition. A property change on any entry
- * recounts ConfiguredPorts, the number of entries mapped to a virtual port other than None.
+ * and the list is re-sorted by port index after each addition. A property change on any entry, or
+ * its removal, recounts ConfiguredPorts, the number of entries mapped to a virtual port other than
+ * None.
  */
 using System;
 using System.Collections.Generic;
@@ -55,6 +56,15 @@ namespace SmartComModelLibrary.Model
             }
             set
             {
+                // The entries and the handler of a previous terminal are dropped first.
+                if (_Terminal != null)
+                {
+                    _Terminal.PortSetups.CollectionChanged -= PortSetups_CollectionChanged;
+                    foreach (var item in PortsConfigurations)
+                        item.PropertyChanged -= newItem_PropertyChanged;
+                    PortsConfigurations.Clear();
+                    recomputeConfiguredPorts();
+                }
                 _Terminal = value;
 
                 // The handler subscribed here mirrors later changes in the new terminal's
@@ -84,7 +94,11 @@ namespace SmartComModelLibrary.Model
                         // setup drops whichever entry carries the same ID.
                         var i = PortsConfigurations.SingleOrDefault(x => x.PortSetup.PID == newPort.PID);
                         if (i != null)
+                        {
                             PortsConfigurations.Remove(i);
+                            i.PropertyChanged -= newItem_PropertyChanged;
+                            recomputeConfiguredPorts();
+                        }
                     }
                     break;
                 case System.Collections.Specialized.NotifyCollectionChangedAction.Reset:
