@@ -12,7 +12,7 @@ namespace Microsoft.WindowsAPICodePack.InternetExplorer {
 
 		public static IEEmulationMode EmulationMode {
 			get {
-				var key = Registry.CurrentUser.OpenSubKey(browserEmulationKeyPath, false);
+				using var key = Registry.CurrentUser.OpenSubKey(browserEmulationKeyPath, false);
 				if (key == null) {
 					return IEEmulationMode.IE7;
 				}
@@ -33,7 +33,7 @@ namespace Microsoft.WindowsAPICodePack.InternetExplorer {
 					return;
 				}
 
-				var key = Registry.CurrentUser.CreateSubKey(browserEmulationKeyPath, RegistryKeyPermissionCheck.ReadWriteSubTree);
+				using var key = Registry.CurrentUser.CreateSubKey(browserEmulationKeyPath, RegistryKeyPermissionCheck.ReadWriteSubTree);
 				string exeName = Path.GetFileName(Assembly.GetEntryAssembly().Location);
 				object currentValue = key.GetValue(exeName);
 
