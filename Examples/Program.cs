@@ -22,7 +22,7 @@ internal static class Program
 
     private static unsafe void Main()
     {
-        Console.WriteLine("== 001 ParameterMappingBuilder and Reflector");
+        Console.WriteLine("== ParameterMappingBuilder and Reflector");
         var builder = new ParameterMappingBuilder(new Guid("11111111-2222-3333-4444-555555555555"));
         builder.AddInRunbookParameterItem("Title", "System.WorkItem.Incident", "Title", new Guid("aaaaaaaa-bbbb-cccc-dddd-eeeeeeeeeeee"));
         Console.WriteLine(builder);
@@ -30,7 +30,7 @@ internal static class Program
         try { new object().CallPrivateMethod(new Sample(), "Missing", null); }
         catch (InvalidOperationException e) { Console.WriteLine(e.Message); }
 
-        Console.WriteLine("== 002 Module1 wrappers through the store");
+        Console.WriteLine("== Module1 wrappers through the store");
         var target = new SConfigStore.SPhoneClient.CMUserNumberMappingViewEntry();
         var source = new SConfigStore.SPhoneClient.CMUserNumberMappingViewEntry();
         source.Object.Handle = new IntPtr(42);
@@ -38,11 +38,11 @@ internal static class Program
         var returned = Module1.wcc(&target, &source);
         Console.WriteLine("handle " + target.Object.Handle + ", version " + target.Object.Version + ", same pointer back: " + (returned == &target));
 
-        Console.WriteLine("== 003 InternetExplorer.EmulationMode");
+        Console.WriteLine("== InternetExplorer.EmulationMode");
         InternetExplorer.EmulationMode = IEEmulationMode.IE11;
         Console.WriteLine("EmulationMode = " + InternetExplorer.EmulationMode);
 
-        Console.WriteLine("== 004 WindowUtilities on window 0x1234");
+        Console.WriteLine("== WindowUtilities on window 0x1234");
         var hwnd = new IntPtr(0x1234);
         Console.WriteLine("style " + NativeMethods.GetWindowLongPtr(hwnd, GWL.STYLE).ToString("X8") + ", (5, 5) over client area: " + WindowUtilities.IsOverClientArea(hwnd, IntPtr.Zero, new IntPtr(5 | (5 << 16))));
         WindowUtilities.RemoveMaximizeButton(hwnd);
@@ -60,7 +60,7 @@ internal static class Program
         WindowUtilities.SendDataToWindow(hwnd, "hello window");
         GC.KeepAlive(proc);
 
-        Console.WriteLine("== 006 SmartComCryptography");
+        Console.WriteLine("== SmartComCryptography");
         var cipher = SmartComCryptography.SymmetricCrypt("secret".ToBytes(), true);
         Console.WriteLine("DES-CBC " + SmartComCryptography.ByteArrayToHexString(cipher) + " -> " + SmartComCryptography.SymmetricCrypt(cipher, false).ToStr());
         Console.WriteLine("SHA512(abc) " + SmartComCryptography.ByteArrayToHexString(SmartComCryptography.SHA512("abc".ToBytes())).Substring(0, 32) + "...");
@@ -70,7 +70,7 @@ internal static class Program
         var stream = SmartComCryptography.SymmetricStreamCrypt("stream data".ToBytes(), true, key, iv);
         Console.WriteLine("AES-128-CFB128 " + SmartComCryptography.ByteArrayToHexString(stream) + " -> " + SmartComCryptography.SymmetricStreamCrypt(stream, false, key, iv).ToStr());
 
-        Console.WriteLine("== 006 models: validation, notification, FillFrom");
+        Console.WriteLine("== models: validation, notification, FillFrom");
         var autoLogin = new ChangeAutoLoginModel { Interval = "" };
         Console.WriteLine("Interval \"\" gives \"" + autoLogin["Interval"] + "\", \"4\" gives \"" + new ChangeAutoLoginModel { Interval = "4" }["Interval"] + "\"");
         var firmware = new SC_Firmware();
@@ -84,7 +84,7 @@ internal static class Program
         member.FillFrom(new sc_client_group { client_id = 3, group_id = 9 });
         Console.WriteLine("user " + member.UID + " in group " + member.GID);
 
-        Console.WriteLine("== 006 SC_ServerSettings");
+        Console.WriteLine("== SC_ServerSettings");
         var settings = new SC_ServerSettings();
         settings.SetValue(sc_server_parameters.SC_SERVER_PARAMETER_HTTP_PORT, BitConverter.GetBytes(8080));
         Console.WriteLine("HTTP port " + settings.SC_SERVER_PARAMETER_HTTP_PORT + ", dirty " + settings.IsDirty + ", bytes to send " + (settings.GetValueBytes(sc_server_parameters.SC_SERVER_PARAMETER_HTTP_PORT) == null ? "none" : "some"));
