@@ -222,7 +222,7 @@ namespace SmartComModelLibrary.Model
                 // same virtual port ID, has a port type other than None and has AutoReconnect on.
                 // Example: ports A and B both map to virtual port ID 3 and A has AutoReconnect
                 // set. A gets true through its own flag, while B finds A and gets false.
-                var isALreadyAutoReconnect = AllConnectionPorts.Contains(port => port.PortConfiguration.VirtualPort != null &&
+                var isAlreadyAutoReconnect = AllConnectionPorts.Contains(port => port.PortConfiguration.VirtualPort != null &&
                                                                                  port.PortConfiguration.VirtualPort.PortType !=
                                                                                  PortTypes.None &&
                                                                                  port.PortConfiguration.VirtualPort.ID ==
@@ -232,7 +232,7 @@ namespace SmartComModelLibrary.Model
 
                 // Auto-reconnect is thus offered to only one port per virtual port, and the port
                 // that holds it can still switch it off.
-                return AutoReconnect || !isALreadyAutoReconnect;
+                return AutoReconnect || !isAlreadyAutoReconnect;
             }
         }
 

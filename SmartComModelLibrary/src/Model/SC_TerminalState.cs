@@ -42,17 +42,17 @@ namespace SmartComModelLibrary.Model
             // Timezone is in quarter hours. 8 gives "UTC+2", -14 gives "UTC-3.5", with the minus
             // coming from the number itself, and 0 leaves plain "UTC". The number is formatted
             // with the current culture.
-            string sgn = "UTC";
+            string utcOffset = "UTC";
             if (state.timezone > 0)
-                sgn += "+";
+                utcOffset += "+";
             if (state.timezone != 0)
-                sgn += state.timezone / 4.0;
+                utcOffset += state.timezone / 4.0;
             // Timestamp is taken as seconds since the Unix epoch in UTC, then shifted by timezone
             // × 15 minutes to get the terminal's local clock. For example, timestamp 0 with
             // timezone 8 gives 1970-01-01 02:00:00 in current-culture format, followed by "
             // UTC+2".
             DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            ActualTime = dt.AddSeconds(state.timestamp).AddMinutes(state.timezone * 15).ToString() + " " + sgn;
+            ActualTime = dt.AddSeconds(state.timestamp).AddMinutes(state.timezone * 15).ToString() + " " + utcOffset;
             ushort signalLevel;
             // "17dB" becomes "17" and parses to 17. Negative, non-numeric or out-of-range text
             // fails TryParse, which leaves Signal at 0 and logs an error instead of throwing.

@@ -88,15 +88,15 @@ namespace SmartComModelLibrary.Model
                     }
                     break;
                 case System.Collections.Specialized.NotifyCollectionChangedAction.Remove:
-                    foreach (SC_TerminalPortSetup newPort in e.OldItems)
+                    foreach (SC_TerminalPortSetup removedPort in e.OldItems)
                     {
                         // Entries are matched by setup ID rather than by object, so removing a
                         // setup drops whichever entry carries the same ID.
-                        var i = PortsConfigurations.SingleOrDefault(x => x.PortSetup.PID == newPort.PID);
-                        if (i != null)
+                        var removed = PortsConfigurations.SingleOrDefault(x => x.PortSetup.PID == removedPort.PID);
+                        if (removed != null)
                         {
-                            PortsConfigurations.Remove(i);
-                            i.PropertyChanged -= newItem_PropertyChanged;
+                            PortsConfigurations.Remove(removed);
+                            removed.PropertyChanged -= newItem_PropertyChanged;
                             recomputeConfiguredPorts();
                         }
                     }
@@ -145,8 +145,8 @@ namespace SmartComModelLibrary.Model
         {
             // A setup whose ID is already listed is skipped, so calling this again for it changes
             // nothing.
-            var i = PortsConfigurations.SingleOrDefault(x => x.PortSetup.PID == port.PID);
-            if (i == null)
+            var existing = PortsConfigurations.SingleOrDefault(x => x.PortSetup.PID == port.PID);
+            if (existing == null)
             {
                
                 var newPortConfiguration = new PortConfiguration()
