@@ -40,16 +40,15 @@ namespace Standard
 
         public static void RemoveWindowCaption(IntPtr hwnd)
         {
-            const int UI_FORMAT = 0x00C00000;
-            const int CLS_FORMAT = 0x00440000;
+            const int WS_CAPTION = 0x00C00000;
+            const int WS_DLGFRAME_THICKFRAME = 0x00440000;
 
             // Read and alter the style of the window as we want.
             IntPtr oldWindowLong = NativeMethods.GetWindowLongPtr(hwnd, GWL.STYLE);
-            // ToInt32 keeps only the low 32 bits of the style value.
-            int l = oldWindowLong.ToInt32();
-            // Clears the UI_FORMAT bits and sets the CLS_FORMAT bits, keeping every other style
+            // ToInt32 keeps only the low 32 bits of the style value. The caption bits are
+            // cleared and the dialog-frame and sizing-border bits set, keeping every other style
             // bit as it was.
-            int newWindowLong = (l & ~UI_FORMAT) | CLS_FORMAT;
+            int newWindowLong = (oldWindowLong.ToInt32() & ~WS_CAPTION) | WS_DLGFRAME_THICKFRAME;
             NativeMethods.SetWindowLongPtr(hwnd, GWL.STYLE, new IntPtr(newWindowLong));
 
             // Mark the window as a tool window.
@@ -98,4 +97,4 @@ namespace Standard
         }
     }//class
 
-}//nman
+}//namespace
