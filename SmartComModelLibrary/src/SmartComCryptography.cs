@@ -30,7 +30,7 @@ public class SmartComCryptography {
       if (removePadding) {
         if (!isAscii)
           throw new NotImplementedException();
-        res = res.TakeWhile(c => c > 8).ToArray<byte>();
+        res = res.TakeWhile(c => c > 8).ToArray();
       }
     }
 
@@ -48,8 +48,7 @@ public class SmartComCryptography {
                                             byte[] key, byte[] iv)
   {
     var ctx = new CipherContext(Cipher.AES_128_CFB128);
-    var res = ctx.Crypt(data, key, iv, encrypt);
-    return res;
+    return ctx.Crypt(data, key, iv, encrypt);
   }
 
   public static byte[] ComputeSaltedIV(byte[] baseIV, ushort salt)
@@ -81,8 +80,7 @@ public class SmartComCryptography {
 
   public static string ByteArrayToHexString(byte[] bytes)
   {
-    string s = BitConverter.ToString(bytes);
-    return  s.Replace ("-", "");
+    return BitConverter.ToString(bytes).Replace ("-", "");
   }
 
 }

@@ -154,7 +154,7 @@ namespace SmartComModelLibrary.Model
             }
         }
 
-        public void FillFrom(global::SmartCom.sc_firmware source)
+        public void FillFrom(sc_firmware source)
         {
             FirmwareId = source.firmware_id;
             FirmwareName = source.firmware_name.ToStr();
