@@ -28,7 +28,7 @@ namespace SmartComModelLibrary.Model
 
         }
 
-        void newItem_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        void PortConfiguration_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             recomputeConfiguredPorts();
         }
@@ -61,7 +61,7 @@ namespace SmartComModelLibrary.Model
                 {
                     _Terminal.PortSetups.CollectionChanged -= PortSetups_CollectionChanged;
                     foreach (var item in PortsConfigurations)
-                        item.PropertyChanged -= newItem_PropertyChanged;
+                        item.PropertyChanged -= PortConfiguration_PropertyChanged;
                     PortsConfigurations.Clear();
                     recomputeConfiguredPorts();
                 }
@@ -96,7 +96,7 @@ namespace SmartComModelLibrary.Model
                         if (removed != null)
                         {
                             PortsConfigurations.Remove(removed);
-                            removed.PropertyChanged -= newItem_PropertyChanged;
+                            removed.PropertyChanged -= PortConfiguration_PropertyChanged;
                             recomputeConfiguredPorts();
                         }
                     }
@@ -169,7 +169,7 @@ namespace SmartComModelLibrary.Model
                 );
                 // The handler is subscribed after VirtualPort is already None, so creating the
                 // entry does not trigger a recount.
-                newPortConfiguration.PropertyChanged += newItem_PropertyChanged;
+                newPortConfiguration.PropertyChanged += PortConfiguration_PropertyChanged;
             }
         }
 
