@@ -6,7 +6,7 @@ using Xunit;
 
 public class InternetExplorerTests
 {
-    private const string KeyPath = @"Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION";
+    private const string KeyPath = @"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION";
     private static readonly string ExeName = Path.GetFileName(Assembly.GetEntryAssembly().Location);
 
     private static object StoredValue()

@@ -8,7 +8,7 @@ namespace Microsoft.WindowsAPICodePack.InternetExplorer {
 	/// current user and are keyed by the entry assembly's file name, not its full path.
 	/// </summary>
 	public static class InternetExplorer {
-		static readonly string browserEmulationKeyPath = @"Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION";
+		static readonly string browserEmulationKeyPath = @"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION";
 
 		public static IEEmulationMode EmulationMode {
 			get {
